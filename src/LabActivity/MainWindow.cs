@@ -59,6 +59,8 @@ namespace LabActivity
 					if (i.Current.ToString ().Equals ("-sugarActivityId"))
 						if (i.MoveNext ())
 							activityId = i.Current.ToString ();
+						else
+							break;
 
 					if (i.Current.ToString ().Equals ("-sugarBundleId"))
 						if (i.MoveNext ())
