@@ -38,6 +38,7 @@ public class MainWindowTest
 			return false;
 		});
 		Application.Run ();
+		w.Destroy ();
 		Assert.IsTrue (handled);
 	}
 }
